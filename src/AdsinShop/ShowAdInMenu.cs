@@ -1,0 +1,40 @@
+using System.Collections;
+using UnityEngine;
+using UnityEngine.Advertisements;
+using UnityEngine.UI;
+
+public class ShowAdInMenu : MonoBehaviour
+{
+    public Text money;
+
+    void Start()
+    {
+        Advertisement.Initialize("YOUR_GAME_ID", true);
+
+    }
+
+    public void OnClick()
+    {
+        if (Advertisement.IsReady())
+        {
+            Advertisement.Show();
+        }
+        Debug.Log("нажал на рекламу");
+        StartCoroutine(Timer());
+        
+    }
+
+    IEnumerator Timer()
+    {
+        GetComponent<Button>().interactable = false;
+        yield return new WaitForSeconds(10f);
+        Data.add_money(1);
+        money.text = Data.get_money().ToString();
+        GetComponent<Button>().interactable = true;
+        Debug.Log("деньги добавились");
+    }
+
+    void Update()
+    {
+    }
+}

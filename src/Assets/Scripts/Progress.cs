@@ -1,0 +1,39 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Progress : MonoBehaviour
+{
+    float wayLenght;
+    float startProgress;
+
+    public Transform _sphere;
+    public Transform _finishLine;
+
+    Transform sphere;
+    Transform finishLine;
+
+    Text thisText;
+   
+
+    void Start()
+    {
+        sphere = _sphere;
+        finishLine = _finishLine;
+
+        thisText = GetComponent<Text>();
+        
+        startProgress = (float)-1.5;
+        wayLenght = finishLine.position.y - startProgress;
+
+
+    }
+
+    void Update()
+    {
+        if (sphere.position.y > startProgress && sphere.position.y < finishLine.position.y)
+        {
+            thisText.text = (int)(Mathf.Abs(sphere.position.y - startProgress) / wayLenght * 100) + " %";
+        }
+        else thisText.text = string.Empty;
+    }
+}

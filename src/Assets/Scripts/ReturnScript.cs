@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class ReturnScript : MonoBehaviour
+{
+    public void BackToMenu()
+    {
+        Data.SetSpeedNull();
+        SceneManager.LoadScene("Maps");
+    }
+}
