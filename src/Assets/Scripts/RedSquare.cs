@@ -42,7 +42,7 @@ public class RedSquare : MonoBehaviour
     {
         thisSprite.color = firstColor;
         color = firstColor;
-        while (thisSprite.color.a!=1)
+        while (thisSprite.color.a < 1)
         {
             color.a += 0.05f;
             thisSprite.color = color;
