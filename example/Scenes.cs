@@ -11,11 +11,11 @@ public partial class Player
     static readonly string[] Course =
     {
         "Wall1_GreenToRed 0 6; SpeedUp 1.9 10; RedSquare 0 12",
-        "Mill -0.5 8; Hole 0 13",
+        "Hole 0 5; Mill -0.5 10",
         "GunLeft -2.5 7; Wall1_GreenToRed 0 12",
         "GunRight 0.5 7; Rocket 0 14",
-        "Wall2 0 8; HoleNarrow -0.5 13",
-        "Wall3 -1 8; Abyss -1 13",
+        "HoleNarrow 0 5; Wall2 0 10",
+        "Abyss 0 5; Wall3 -1 10",
         "Spike 0 8; Spike -1.5 8; RedSquare 0 12; Rocket 0 13",
         "Springboard 0 6; Wall1_GreenToRed 0 7 5",
         "Mill 0 8; GunLeft -2.5 12",
