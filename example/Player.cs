@@ -136,9 +136,9 @@ public partial class Player
         if (gameObject.GetComponent<Toggle>() is Toggle toggle) parts.Add((toggle.isOn ? "on" : "off") + (toggle.interactable ? "" : ", locked"));
         if (gameObject.GetComponent<Renderer>() is Renderer renderer)
         {
-            Color c = renderer is SpriteRenderer sprite ? sprite.color : new Color();
-            parts.Add(renderer is SpriteRenderer ? "color " + Number(c.r) + " " + Number(c.g) + " " + Number(c.b) + " " + Number(c.a)
-                : "texture " + renderer.material.mainTexture.name);
+            if (renderer is SpriteRenderer sprite)
+                parts.Add("color " + Number(sprite.color.r) + " " + Number(sprite.color.g) + " " + Number(sprite.color.b) + " " + Number(sprite.color.a));
+            else parts.Add("texture " + renderer.material.mainTexture.name);
             Vector3 p = gameObject.transform.position;
             parts.Add("at " + Number(p.x) + " " + Number(p.y) + " " + Number(p.z));
             if (gameObject.transform.rotation.eulerAngles.z != 0) parts.Add("turned " + Number(gameObject.transform.rotation.eulerAngles.z % 360));

@@ -359,10 +359,12 @@ public partial class Player
         }
         else
         {
-            // A trigger pad: Hole, HoleNarrow, Abyss, SpeedUp or Springboard.
+            // A trigger pad, known by its tag: Hole, HoleNarrow, Abyss, SpeedUp or Springboard.
             obstacle.tag = kind;
-            size = kind == "HoleNarrow" ? new Vector2(0.6f, 1) : kind == "Abyss" ? new Vector2(2.5f, 1)
-                : kind == "Springboard" ? new Vector2(5, 0.5f) : kind == "Hole" ? new Vector2(1, 1) : size;
+            if (kind == "Hole") size = new Vector2(1, 1);
+            else if (kind == "HoleNarrow") size = new Vector2(0.6f, 1);
+            else if (kind == "Abyss") size = new Vector2(2.5f, 1);
+            else if (kind == "Springboard") size = new Vector2(5, 0.5f);
         }
         obstacle.AddComponent<Collider2D>().size = size;
         return obstacle;

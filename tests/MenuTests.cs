@@ -111,12 +111,14 @@ public class MenuTests : Game
     }
 
     [Fact]
-    public void MissingSaveStartsFresh()
+    public void MissingSaveStartsFreshAndQuitWritesIt()
     {
         StartInMenu();
         Do("wait 0.1");
         Assert.Equal(0, Data.Money);
         Assert.Equal(1, Data.get_current_skin_index());
         Assert.True(Data.firstPlay);
+        Do("quit");
+        Assert.Contains("\"money\":0", File.ReadAllText(Path.Combine(saveFolder, "Save.json")));
     }
 }
