@@ -177,8 +177,8 @@ public class PlayTests : Game
         Assert.Equal(0.1f, Clone("RedSquare").GetComponent<SpriteRenderer>().color.a, 3);
         Do("wait 0.5");
         Assert.Equal(new Color(1, 0, 0, 1), Clone("Wall1_GreenToRed").GetComponent<SpriteRenderer>().color);
-        Do("wait 0.5");
-        Assert.True(Clone("RedSquare").GetComponent<SpriteRenderer>().color.a >= 1);
+        Do("wait 1");
+        Assert.InRange(Clone("RedSquare").GetComponent<SpriteRenderer>().color.a, 1f, 1.06f);
 
         ReadyAt(1);
         float turned = Clone("Mill").transform.rotation.eulerAngles.z;
