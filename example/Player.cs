@@ -33,10 +33,10 @@ public partial class Player
         string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0) return "";
         string scene = Engine.scene;
-        string refused = Command(words, line);
+        string answer = Command(words, line);
         // A new scene is shown after its first frame, as Unity shows it.
         if (Engine.scene != scene && !Engine.quit) Engine.Frame();
-        return refused;
+        return answer;
     }
 
     static string Command(string[] words, string line)
