@@ -91,15 +91,16 @@ public partial class Player
         for (int i = 0; i < Math.Round(seconds / Time.deltaTime) && !Engine.quit; i++) Engine.Frame(input);
     }
 
-    // A sideways drag of dx pixels from the middle of the screen: begin, drag, end.
+    // A sideways drag of dx pixels from the middle of the screen: begin, drag, the finger stops, end.
     static void Drag(Component target, float dx)
     {
-        PointerEventData data = new PointerEventData { position = new Vector2(540, 960) };
+        PointerEventData data = new PointerEventData { position = new Vector2(540, 960), pressPosition = new Vector2(540, 960) };
         if (target.GetComponent<IBeginDragHandler>() is IBeginDragHandler begin) begin.OnBeginDrag(data);
         data.position.x += dx;
         data.delta = new Vector2(dx, 0);
         data.dragging = true;
         target.GetComponent<IDragHandler>().OnDrag(data);
+        data.delta = new Vector2(0, 0);
         data.dragging = false;
         if (target.GetComponent<IEndDragHandler>() is IEndDragHandler end) end.OnEndDrag(data);
     }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Xunit;
 
@@ -157,10 +158,13 @@ public class MapsAndShopTests : Game
     }
 
     [Fact]
-    public void ShopAdGivesACoinAfterTenSeconds()
+    public void ShopAdGivesACoinTenSecondsAfterTheAdFinishes()
     {
         StartInMenu();
-        Do("tap Shop", "tap Ad", "wait 9.9");
+        Do("tap Shop", "tap Ad", "wait 10");
+        Assert.Equal("0", TextOf("Money"));
+        Advertisement.testAd = ShowResult.Finished;
+        Do("tap Ad", "wait 9.9");
         Assert.Equal("0", TextOf("Money"));
         Do("wait 0.1");
         Assert.Equal("1", TextOf("Money"));

@@ -1,5 +1,6 @@
 using System.IO;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Xunit;
 
@@ -72,9 +73,14 @@ public class MenuTests : Game
     }
 
     [Fact]
-    public void AdGivesACoinAfterTenSecondsUnlessTheMenuIsLeft()
+    public void AFinishedAdGivesACoinAfterTenSecondsUnlessTheMenuIsLeft()
     {
         StartInMenu();
+        Do("tap Ad", "wait 10");
+        Advertisement.testAd = ShowResult.Skipped;
+        Do("tap Ad", "wait 10");
+        Assert.Equal("0", TextOf("Score"));
+        Advertisement.testAd = ShowResult.Finished;
         Do("tap Ad");
         Assert.Equal("Ad does not respond\n", player.Run("tap Ad"));
         Do("wait 9.9");

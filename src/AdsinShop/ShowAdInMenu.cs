@@ -17,10 +17,9 @@ public class ShowAdInMenu : MonoBehaviour
     {
         if (Advertisement.IsReady())
         {
-            Advertisement.Show();
+            Advertisement.Show(new ShowOptions { resultCallback = result => { if (result == ShowResult.Finished) StartCoroutine(Timer()); } });
         }
         Debug.Log("нажал на рекламу");
-        StartCoroutine(Timer());
         
     }
 

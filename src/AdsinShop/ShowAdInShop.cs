@@ -19,10 +19,9 @@ public class ShowAdInShop : MonoBehaviour
     {
         if (Advertisement.IsReady())
         {
-            Advertisement.Show();
+            Advertisement.Show(new ShowOptions { resultCallback = result => { if (result == ShowResult.Finished) StartCoroutine(Timer()); } });
         }
         Debug.Log("нажал на рекламу");
-        StartCoroutine(Timer());
         
     }
 

@@ -17,7 +17,7 @@ public class Drags : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHan
 
   public void OnEndDrag(PointerEventData eventData)
   {
-      Variables.VecEnd.x = eventData.delta.x;
+      Variables.VecEnd.x = eventData.position.x - eventData.pressPosition.x;
       dragging = false;
   }
   private void Update(){

@@ -43,6 +43,7 @@ namespace UnityEngine.EventSystems
     public class PointerEventData
     {
         public Vector2 position;
+        public Vector2 pressPosition;
         public Vector2 delta;
         public bool dragging;
     }
