@@ -22,7 +22,7 @@ public class Progress : MonoBehaviour
 
         thisText = GetComponent<Text>();
         
-        startProgress = (float)-1.5;
+        startProgress = -1.5f;
         wayLenght = finishLine.position.y - startProgress;
 
 

@@ -94,10 +94,10 @@ public class SphereCollided : MonoBehaviour
 
         while (fallSpeed > minSpeed)
         {
-            fallSpeed = fallSpeed * (float)0.9;
+            fallSpeed = fallSpeed * 0.9f;
             thisTransform.position = Vector3.MoveTowards(thisTransform.position, endPoint, fallSpeed * rate * Time.deltaTime);
-            thisTransform.localScale -= new Vector3((float)0.03, (float)0.03, (float)0.03);
-            yield return new WaitForSeconds((float)0.01);
+            thisTransform.localScale -= new Vector3(0.03f, 0.03f, 0.03f);
+            yield return new WaitForSeconds(0.01f);
         }
         gameObject.SetActive(false);
         buttonPause.SetActive(false);
@@ -110,8 +110,8 @@ public class SphereCollided : MonoBehaviour
         thisCollider.enabled = false;
         while (thisTransform.position.z > -3.5f)
         {
-            thisTransform.position += new Vector3(0, 0, (float)-0.25);
-            yield return new WaitForSeconds((float)0.01);
+            thisTransform.position += new Vector3(0, 0, -0.25f);
+            yield return new WaitForSeconds(0.01f);
         }
         StartCoroutine(Down());
     }
@@ -120,8 +120,8 @@ public class SphereCollided : MonoBehaviour
     {
         while (thisTransform.position.z < -1)
         {
-            thisTransform.position += new Vector3(0, 0, (float)0.25);
-            yield return new WaitForSeconds((float)0.01);
+            thisTransform.position += new Vector3(0, 0, 0.25f);
+            yield return new WaitForSeconds(0.01f);
         }
         thisCollider.enabled = true;
         Data.Speed = Data.SpeedV1;

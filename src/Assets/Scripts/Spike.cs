@@ -27,7 +27,7 @@ public class Spike : MonoBehaviour
     {
         if (thisTransform.localPosition.y >= 0)
         {
-            endPoint = new Vector3(0, (float)-0.8, 0);
+            endPoint = new Vector3(0, -0.8f, 0);
             CoroutineWaitAndColliderOffExist = false;
             if (!CoroutineWaitAndColliderOnExist)
             {

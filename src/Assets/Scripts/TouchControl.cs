@@ -11,7 +11,7 @@ public class TurnLeft : MonoBehaviour {
     }
     void OnMouseDrag () {
 
-        if (sphere.position.x > (float)-2.3)
+        if (sphere.position.x > -2.3f)
         {
             sphere.Translate(Vector3.left * Data.MoveSpeed * Time.deltaTime);
         }
@@ -30,7 +30,7 @@ public class TurnRight : MonoBehaviour
     void OnMouseDrag()
     {
 
-        if (sphere.position.x < (float)2.3)
+        if (sphere.position.x < 2.3f)
         {
             sphere.Translate(Vector3.right * Data.MoveSpeed * Time.deltaTime);
         }
@@ -54,32 +54,32 @@ public class TurnRightLeft : MonoBehaviour, IBeginDragHandler, IDragHandler
     }
     public void OnBeginDrag(PointerEventData eventData)
     {
-        startPoint = Camera.main.ScreenToWorldPoint(new Vector3(eventData.position.x, 0, (float)8.5));
+        startPoint = Camera.main.ScreenToWorldPoint(new Vector3(eventData.position.x, 0, 8.5f));
         startPosition = sphere.position;
     }
 
     public void OnDrag(PointerEventData eventData)
     {
-        worldPoint = Camera.main.ScreenToWorldPoint(new Vector3(eventData.position.x, 0, (float)8.5));
+        worldPoint = Camera.main.ScreenToWorldPoint(new Vector3(eventData.position.x, 0, 8.5f));
         delta = worldPoint - startPoint;
 
         vector = sphere.position;
-        vector.x = startPosition.x + delta.x * (float)1.3;
+        vector.x = startPosition.x + delta.x * 1.3f;
         sphere.position = vector;
     }
 
     void Update()
     {
-        if (sphere.position.x < (float)-2.3)
+        if (sphere.position.x < -2.3f)
         {
             Vector3 i = sphere.position;
-            i.x = (float)-2.3;
+            i.x = -2.3f;
             sphere.position = i;
         }
-        else if (sphere.position.x > (float)2.3)
+        else if (sphere.position.x > 2.3f)
         {
             Vector3 i = sphere.position;
-            i.x = (float)2.3;
+            i.x = 2.3f;
             sphere.position = i;
         }
     }
