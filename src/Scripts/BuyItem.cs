@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -7,7 +6,6 @@ public class BuyItem : MonoBehaviour
     Element element;
     public GameObject ob;
     static private int NumberOfSelectItem = 0;
-    static Dictionary<string, int> n;
 
     private void Start()
     {

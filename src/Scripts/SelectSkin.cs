@@ -1,11 +1,8 @@
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
 public class SelectSkin : MonoBehaviour
 {
-    static Dictionary<string, int> o;
-
     public void OnClick()
     {
         if (GetComponent<Toggle>().isOn)
