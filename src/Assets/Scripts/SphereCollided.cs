@@ -39,10 +39,10 @@ public class SphereCollided : MonoBehaviour
                 Data.currentLevel++;
                 Data.Money++;
             }
-            if (Data.currentLevel == 12) Data.currentLevel = 0;
+            if (Data.currentLevel == Variables.number_of_levels) Data.currentLevel = 0;
             touchControl.SetActive(false);
             buttonPause.SetActive(false);
-            if (Data.LevelCounter == 11) panelWin.SetActive(true);
+            if (Data.LevelCounter == Variables.number_of_levels - 1) panelWin.SetActive(true);
             else panelLevel.SetActive(true);
             scorePlusCoin.SetActive(true);
             Data.AnimAccess = true;
