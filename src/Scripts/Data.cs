@@ -69,17 +69,17 @@ public class Data : MonoBehaviour
     {
         money -= price;
     }
-    public static void add_money(int price)
+    public static void add_money(int amount)
     {
-        money += price;
+        money += amount;
     }
     public static int get_money()
     {
         return money;
     }
-    public static void set_money(int index)
+    public static void set_money(int amount)
     {
-        money = index;
+        money = amount;
     }
     public static float Speed
     {

@@ -11,15 +11,15 @@ public class DontDestroy : MonoBehaviour {
 		if (Variables.ActivLogo && Data.MusicAccess)
         {
 			DontDestroyMus = Instantiate(DontDestroyMus);
-			DontDestroyMus.name = ("DontDestroyMusic");
+			DontDestroyMus.name = "DontDestroyMusic";
 			DontDestroyOnLoad(DontDestroyMus);
 
 			DontDestroySou = Instantiate(DontDestroySou);
-			DontDestroySou.name = ("DontDestroySound");
+			DontDestroySou.name = "DontDestroySound";
 			DontDestroyOnLoad(DontDestroySou);
 
 			Main = Instantiate(Main);
-			Main.name = ("SaveandLoadobj");
+			Main.name = "SaveandLoadobj";
 			DontDestroyOnLoad(Main);
 
 			Data.MusicAccess = false;

@@ -17,7 +17,7 @@ public class LoadPricesandcurrentskin : MonoBehaviour
             element.texts[x].text = Data.Skin_price[x].ToString();
             if (Data.Skin_price[x] > 0)
             {
-                element.toggles[x].GetComponent<Toggle>().interactable = false;
+                element.toggles[x].interactable = false;
             }
             else
             {

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class Progress : MonoBehaviour
 {
-    float wayLenght;
+    float wayLength;
     float startProgress;
 
     public Transform _sphere;
@@ -23,7 +23,7 @@ public class Progress : MonoBehaviour
         thisText = GetComponent<Text>();
         
         startProgress = -1.5f;
-        wayLenght = finishLine.position.y - startProgress;
+        wayLength = finishLine.position.y - startProgress;
 
 
     }
@@ -32,7 +32,7 @@ public class Progress : MonoBehaviour
     {
         if (sphere.position.y > startProgress && sphere.position.y < finishLine.position.y)
         {
-            thisText.text = (int)(Mathf.Abs(sphere.position.y - startProgress) / wayLenght * 100) + " %";
+            thisText.text = (int)(Mathf.Abs(sphere.position.y - startProgress) / wayLength * 100) + " %";
         }
         else thisText.text = string.Empty;
     }

@@ -72,15 +72,15 @@ public class TurnRightLeft : MonoBehaviour, IBeginDragHandler, IDragHandler
     {
         if (sphere.position.x < -2.3f)
         {
-            Vector3 i = sphere.position;
-            i.x = -2.3f;
-            sphere.position = i;
+            Vector3 position = sphere.position;
+            position.x = -2.3f;
+            sphere.position = position;
         }
         else if (sphere.position.x > 2.3f)
         {
-            Vector3 i = sphere.position;
-            i.x = 2.3f;
-            sphere.position = i;
+            Vector3 position = sphere.position;
+            position.x = 2.3f;
+            sphere.position = position;
         }
     }
 }
