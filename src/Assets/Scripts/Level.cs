@@ -8,7 +8,7 @@ public class Level : MonoBehaviour {
 
     public void CreateLevel() {
         points = GameObject.FindGameObjectsWithTag("Point");
-        for (int i = 0; i < (objects.Length); i++) {
+        for (int i = 0; i < objects.Length; i++) {
             Instantiate(objects[i], points[i].transform.position, points[i].transform.rotation);
         }
     }
